@@ -14,7 +14,7 @@ namespace VDP
         /// calls get the product of their two bases' values, so AC = 3 * 5 = 15 and AB = 3 * 13 =
         /// 39. Codes above c_CZ are counted as heterozygous.
         /// </summary>
-        private const byte c_CZ = 12;
+        private const byte c_CZ = 14;
         /// <summary>
         /// Code shared by every missing SNP call. The comparison loops skip any locus where either
         /// sample has this value.
