@@ -217,13 +217,13 @@ namespace VDP
             // stops, and no loci summary is built.
             bool blnBelongType = true;//data type with Marker Type 
 
+            System.IO.StreamReader file = null;
             try
             {
                 if (System.IO.File.Exists(m_DataPath))
                 {
-                    // A new reader is made on each load. It is closed only on the normal path; an
-                    // exception skips file.Close().
-                    System.IO.StreamReader file = new System.IO.StreamReader(m_DataPath);
+                    // A new reader is made on each load, and closed in the catch block too.
+                    file = new System.IO.StreamReader(m_DataPath);
 
                     // Replaced on each load, so data from an earlier file is never mixed in.
                     m_GVLociInfoList = new List<DataInfo>();
@@ -516,6 +516,10 @@ namespace VDP
             }
             catch
             {
+                if (file != null)
+                {
+                    file.Close();
+                }
                 this.Cursor = Cursors.Default;
                 string strMessage = string.Format("Reading file error, please contract designer！{0}", mstrMessage);
                 MessageBox.Show(strMessage, "Information", MessageBoxButtons.OK, MessageBoxIcon.Information);
@@ -628,8 +632,7 @@ namespace VDP
                 else
                 {
                     MessageBox.Show("File not exit, please change another source！", "Warning", MessageBoxButtons.OK, MessageBoxIcon.Information);
-                    // This clears the data path box, not the loci path box.
-                    txtDataFilePath.Text = "";
+                    txtLociFilePath.Text = "";
                     btnOpenLociCSV.Focus();
                 }
             }
@@ -1096,10 +1099,8 @@ namespace VDP
                                 int difnum3 = Math.Abs(Num1 - Num4);
                                 int difnum4 = Math.Abs(Num3 - Num2);
                                 if (
-                                    difnum1 > m_DiffGBCount ||
-                                    difnum2 > m_DiffGBCount ||
-                                    difnum3 > m_DiffGBCount ||
-                                    difnum4 > m_DiffGBCount
+                                    (difnum1 > m_DiffGBCount || difnum2 > m_DiffGBCount) &&
+                                    (difnum3 > m_DiffGBCount || difnum4 > m_DiffGBCount)
                                     )
                                 {
                                     iMarkerDifferenceCount++;
@@ -1210,10 +1211,8 @@ namespace VDP
                                         int difnum3 = Math.Abs(Num1 - Num4);
                                         int difnum4 = Math.Abs(Num3 - Num2);
                                         if (
-                                            difnum1 > m_DiffGBCount ||
-                                            difnum2 > m_DiffGBCount ||
-                                            difnum3 > m_DiffGBCount ||
-                                            difnum4 > m_DiffGBCount
+                                            (difnum1 > m_DiffGBCount || difnum2 > m_DiffGBCount) &&
+                                            (difnum3 > m_DiffGBCount || difnum4 > m_DiffGBCount)
                                             )
                                         {
                                             iMarkerDifferenceCount++;
@@ -1337,10 +1336,8 @@ namespace VDP
                                         int difnum3 = Math.Abs(Num1 - Num4);
                                         int difnum4 = Math.Abs(Num3 - Num2);
                                         if (
-                                            difnum1 > m_DiffGBCount ||
-                                            difnum2 > m_DiffGBCount ||
-                                            difnum3 > m_DiffGBCount ||
-                                            difnum4 > m_DiffGBCount
+                                            (difnum1 > m_DiffGBCount || difnum2 > m_DiffGBCount) &&
+                                            (difnum3 > m_DiffGBCount || difnum4 > m_DiffGBCount)
                                             )
                                         {
                                             iMarkerDifferenceCount++;

@@ -167,6 +167,18 @@ namespace VDP.Tests
                 driver.SetText("txtDiffGBCount", "2");
                 AssertResult(driver.Run()[0], "K3", 0);
             }
+            // Heterozygous calls: V3 holds V1's alleles swapped, V2 has one allele 2 bp off.
+            string[] strarrHeterozygous = { "Sample,M1", "V1,188/266", "V2,190/266", "V3,266/188" };
+            using (FormDriver driver = Start(true, true, "ssr_het.csv", strarrHeterozygous, new[] { "K4,M1" }, "C-VDP"))
+            {
+                AssertResult(driver.Run()[0], "K4", 0.6667);
+                driver.SetText("txtDiffGBCount", "2");
+                AssertResult(driver.Run()[0], "K4", 0);
+                driver.Method("R-VDP");
+                AssertResult(driver.Run()[0], "K4", 0.3333, "V2", "V3");
+                driver.Method("O-VDP");
+                AssertResult(driver.Run()[0], "K4", 0, "V1", "V2", "V3");
+            }
         }
 
         [Fact]
