@@ -587,7 +587,7 @@ namespace VDP
             this.Name = "FrmMain";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "VDPtools V2.0";
-            this.Load += new System.EventHandler(this.Form1_Load);
+            this.Load += new System.EventHandler(this.FrmMain_Load);
             this.panel2.ResumeLayout(false);
             this.panel2.PerformLayout();
             this.plScanMethod.ResumeLayout(false);

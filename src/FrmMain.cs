@@ -96,7 +96,7 @@ namespace VDP
         /// <summary>
         /// Form initialization
         /// </summary>
-        private void Form1_Load(object sender, EventArgs e)
+        private void FrmMain_Load(object sender, EventArgs e)
         {
             // These items must keep this order. LociCombinationCheck and
             // cmbVarietyIdentifyMethod_SelectedIndexChanged switch on the index, not the text.
@@ -329,7 +329,7 @@ namespace VDP
                                         li.iType = new int[2];
 
                                         string strSubData = lineArrs[j].Trim();
-                                        bool s = false;
+                                        bool blnNullValue = false;
                                         for (int m = 0, n = m_NULLValueSign.Count; m < n; m++)
                                         {
                                             //checking null value
@@ -339,11 +339,11 @@ namespace VDP
                                                 // CountBySSRLoci relies on this exact value.
                                                 li.strType = "";
                                                 item.NullTypeCount++;
-                                                s = true;
+                                                blnNullValue = true;
                                                 break;
                                             }
                                         }
-                                        if (!s)
+                                        if (!blnNullValue)
                                         {
                                             li.strType = strSubData;
                                             // Splits "188/266" into 188 and 266 at the first '/'.
@@ -452,7 +452,7 @@ namespace VDP
                                         li.iType = new int[2];
 
                                         string strSubData = lineArrs[j].Trim();
-                                        bool s = false;
+                                        bool blnNullValue = false;
                                         for (int m = 0, n = m_NULLValueSign.Count; m < n; m++)
                                         {
                                             //checking null value
@@ -460,11 +460,11 @@ namespace VDP
                                             {
                                                 li.strType = "";
                                                 m_GVLociInfoList[j - 1].NullTypeCount++;
-                                                s = true;
+                                                blnNullValue = true;
                                                 break;
                                             }
                                         }
-                                        if (!s)
+                                        if (!blnNullValue)
                                         {
                                             li.strType = strSubData;
                                             li.iType[0] = Convert.ToInt32(strSubData.Substring(0, strSubData.IndexOf("/")));
@@ -675,7 +675,7 @@ namespace VDP
 
             try
             {
-                int iLociCount = m_GVLociInfoList.Count;//sample counts
+                int iSampleCount = m_GVLociInfoList.Count;//sample counts
                 for (int j = 0, k = m_LociSummary.Count; j < k; j++)
                 {
                     LociSummaryInfo lsi = m_LociSummary[j];
@@ -685,11 +685,11 @@ namespace VDP
                     ai.AlleleCountList = new List<int>();
                     gi.GNameList = new List<string>();
                     gi.GCountList = new List<int>();
-                    // Holds a count despite its name, and is divided into a rate at the end.
-                    double MissingRate = 0;
+                    // Divided into a rate at the end.
+                    double MissingCount = 0;
                     double DP2 = 0;
-                    double DP = 0;
-                    for (int i = 0; i < iLociCount; i++)
+                    double NonMissingCount = 0;
+                    for (int i = 0; i < iSampleCount; i++)
                     {
                         string strGType = m_GVLociInfoList[i].LociInfo[j].strType;
                         if (strGType != "")//genotype info
@@ -725,20 +725,20 @@ namespace VDP
                         }
                         else//missing value
                         {
-                            MissingRate++;
+                            MissingCount++;
                         }
                     }
 
                     // N in the formula. If every sample is missing, N is 0 and the result is not a
                     // number instead of an exception.
-                    DP = iLociCount - MissingRate;
-                    lsi.MissingRate = Convert.ToDouble(MissingRate) / iLociCount;
+                    NonMissingCount = iSampleCount - MissingCount;
+                    lsi.MissingRate = Convert.ToDouble(MissingCount) / iSampleCount;
 
                     for (int i = 0, l = gi.GNameList.Count; i < l; i++)
                     {
                         // Example: counts 3 and 1 with N = 4 give DP2 = 9/16 + 1/16 = 0.625, so DP
                         // = 0.375.
-                        DP2 = DP2 + gi.GCountList[i] * gi.GCountList[i] / (DP * DP);
+                        DP2 = DP2 + gi.GCountList[i] * gi.GCountList[i] / (NonMissingCount * NonMissingCount);
                     }
 
                     lsi.DP = 1 - DP2;
@@ -760,20 +760,20 @@ namespace VDP
 
             try
             {
-                int iLociCount = m_GVLociInfoList.Count;//sample counts
+                int iSampleCount = m_GVLociInfoList.Count;//sample counts
                 for (int j = 0, k = m_LociSummary.Count; j < k; j++)
                 {
                     LociSummaryInfo lsi = m_LociSummary[j];
                     // Struct array, so every slot starts with Type 0 and Count 0. Type 0 means the
                     // slot is unused.
                     LociTypeInfo[] lti = new LociTypeInfo[3]; //SNP has up to 3 types
-                    int MissingRate = 0;
-                    for (int i = 0; i < iLociCount; i++)
+                    int MissingCount = 0;
+                    for (int i = 0; i < iSampleCount; i++)
                     {
                         byte bGType = m_GVLociInfoList[i].LociInfo[j].bType;//genotype info
                         if (bGType == c_2Null)//missing value
                         {
-                            MissingRate++;
+                            MissingCount++;
                         }
                         else if (bGType > c_CZ)//Hybrid type
                         {
@@ -812,11 +812,11 @@ namespace VDP
                             }
                         }
                     }
-                    double DP = iLociCount - MissingRate;
-                    lsi.MissingRate = Convert.ToDouble(MissingRate) / iLociCount;
+                    double NonMissingCount = iSampleCount - MissingCount;
+                    lsi.MissingRate = Convert.ToDouble(MissingCount) / iSampleCount;
 
                     // Example: counts 5, 3 and 2 with N = 10 give 1 - (25 + 9 + 4) / 100 = 0.62.
-                    lsi.DP = 1 - (1.0 * lti[0].Count * lti[0].Count + 1.0 * lti[1].Count * lti[1].Count + 1.0 * lti[2].Count * lti[2].Count) / (DP * DP);
+                    lsi.DP = 1 - (1.0 * lti[0].Count * lti[0].Count + 1.0 * lti[1].Count * lti[1].Count + 1.0 * lti[2].Count * lti[2].Count) / (NonMissingCount * NonMissingCount);
 
                 }
 
@@ -1040,18 +1040,18 @@ namespace VDP
         {
             double dblCVariety = 0;
 
-            int iLociCount = m_GVLociInfoList.Count;//sample count
+            int iSampleCount = m_GVLociInfoList.Count;//sample count
 
             //Number of sample pairs, doubled
-            int iTotalCombinationNumber = iLociCount * (iLociCount - 1);
+            int iTotalCombinationNumber = iSampleCount * (iSampleCount - 1);
 
             int iDefinedCount = 0;
             int mCount = mElementIndexs.Length;
             if (rdbSNP.Checked)
             {
-                for (int i = 0; i < iLociCount; i++)
+                for (int i = 0; i < iSampleCount; i++)
                 {
-                    for (int j = i + 1; j < iLociCount; j++)
+                    for (int j = i + 1; j < iSampleCount; j++)
                     {
                         int iMarkerDifferenceCount = 0;
 
@@ -1074,9 +1074,9 @@ namespace VDP
             }
             else
             {
-                for (int i = 0; i < iLociCount; i++)
+                for (int i = 0; i < iSampleCount; i++)
                 {
-                    for (int j = i + 1; j < iLociCount; j++)
+                    for (int j = i + 1; j < iSampleCount; j++)
                     {
                         int iMarkerDifferenceCount = 0;
 
@@ -1127,22 +1127,20 @@ namespace VDP
         {
             double dblRVariety = 0;
 
-            int iLociCount = m_GVLociInfoList.Count;//sample count
+            int iSampleCount = m_GVLociInfoList.Count;//sample count
 
-            bool[] mUnIdentify = new bool[iLociCount];//No identified sample
-            // Counts identified samples despite the name. The code adds one for each unmarked
-            // sample.
-            int iUnIdentifyCount = 0;//identified sample count
+            bool[] mUnIdentify = new bool[iSampleCount];//No identified sample
+            int iIdentifyCount = 0;//identified sample count
             int mCount = mElementIndexs.Length;
             if (rdbSNP.Checked)
             {
-                for (int i = 0; i < iLociCount; i++)
+                for (int i = 0; i < iSampleCount; i++)
                 {
                     // A sample that is already marked is not compared again. This means results
                     // depend on the row order of the samples.
                     if (!mUnIdentify[i])
                     {
-                        for (int j = i + 1; j < iLociCount; j++)
+                        for (int j = i + 1; j < iSampleCount; j++)
                         {
                             if (!mUnIdentify[j])
                             {
@@ -1185,11 +1183,11 @@ namespace VDP
             }
             else
             {
-                for (int i = 0; i < iLociCount; i++)
+                for (int i = 0; i < iSampleCount; i++)
                 {
                     if (!mUnIdentify[i])
                     {
-                        for (int j = i + 1; j < iLociCount; j++)
+                        for (int j = i + 1; j < iSampleCount; j++)
                         {
                             if (!mUnIdentify[j])
                             {
@@ -1247,7 +1245,7 @@ namespace VDP
             {
                 if (!mUnIdentify[i])//sample is identified by the loci combination
                 {
-                    iUnIdentifyCount++;
+                    iIdentifyCount++;
                 }
                 else//sample is not identified by the loci combination
                 {
@@ -1255,7 +1253,7 @@ namespace VDP
                 }
             }
 
-            dblRVariety = Convert.ToDouble(iUnIdentifyCount) / iLociCount;
+            dblRVariety = Convert.ToDouble(iIdentifyCount) / iSampleCount;
 
             return dblRVariety;
         }
@@ -1267,18 +1265,18 @@ namespace VDP
         {
             double dblOVariety = 0;
 
-            int iLociCount = m_GVLociInfoList.Count;//sample counts
+            int iSampleCount = m_GVLociInfoList.Count;//sample counts
 
-            bool[] mUnIdentify = new bool[iLociCount];//No identified sample
-            int iUnIdentifyCount = 0;//identified sample count
+            bool[] mUnIdentify = new bool[iSampleCount];//No identified sample
+            int iIdentifyCount = 0;//identified sample count
             int mCount = mElementIndexs.Length;
             if (rdbSNP.Checked)
             {
-                for (int i = 0; i < iLociCount; i++)
+                for (int i = 0; i < iSampleCount; i++)
                 {
                     if (!mUnIdentify[i])
                     {
-                        for (int j = i + 1; j < iLociCount; j++)
+                        for (int j = i + 1; j < iSampleCount; j++)
                         {
                             if (!mUnIdentify[j])
                             {
@@ -1310,11 +1308,11 @@ namespace VDP
             }
             else
             {
-                for (int i = 0; i < iLociCount; i++)
+                for (int i = 0; i < iSampleCount; i++)
                 {
                     if (!mUnIdentify[i])
                     {
-                        for (int j = i + 1; j < iLociCount; j++)
+                        for (int j = i + 1; j < iSampleCount; j++)
                         {
                             if (!mUnIdentify[j])
                             {
@@ -1363,7 +1361,7 @@ namespace VDP
             {
                 if (!mUnIdentify[i])//sample is identified by the loci combination
                 {
-                    iUnIdentifyCount++;
+                    iIdentifyCount++;
                 }
                 else//sample is not identified by the loci combination
                 {
@@ -1371,7 +1369,7 @@ namespace VDP
                 }
             }
 
-            dblOVariety = Convert.ToDouble(iUnIdentifyCount) / iLociCount;
+            dblOVariety = Convert.ToDouble(iIdentifyCount) / iSampleCount;
 
             return dblOVariety;
         }
