@@ -569,7 +569,7 @@ namespace VDP
                     while ((strLine = file.ReadLine()) != null)
                     {
                         lineArrs = strLine.Split(',');
-                        strLCName = lineArrs[0].ToString().Trim();
+                        strLCName = lineArrs[0].Trim();
 
                         // The first row is added directly. Later rows do a linear search by name,
                         // which makes loading O(rows × combinations).
@@ -584,9 +584,9 @@ namespace VDP
                             {
                                 // Blank cells are skipped, so trailing commas add no empty locus
                                 // names.
-                                if (lineArrs[i].ToString().Trim() != "")
+                                if (lineArrs[i].Trim() != "")
                                 {
-                                    item.SelLociName.Add(lineArrs[i].ToString().Trim());
+                                    item.SelLociName.Add(lineArrs[i].Trim());
                                 }
                             }
                             m_SelectedLociIndexList.Add(item);
@@ -601,9 +601,9 @@ namespace VDP
                                     blnAlready = true;
                                     for (int j = 1; j < lineArrs.Length; j++)
                                     {
-                                        if (lineArrs[j].ToString().Trim() != "")
+                                        if (lineArrs[j].Trim() != "")
                                         {
-                                            m_SelectedLociIndexList[i].SelLociName.Add(lineArrs[j].ToString().Trim());
+                                            m_SelectedLociIndexList[i].SelLociName.Add(lineArrs[j].Trim());
                                         }
                                     }
                                     break;
@@ -618,9 +618,9 @@ namespace VDP
                                 item.UnIdentifySampleName = new List<string>();
                                 for (int i = 1, j = lineArrs.Length; i < j; i++)
                                 {
-                                    if (lineArrs[i].ToString().Trim() != "")
+                                    if (lineArrs[i].Trim() != "")
                                     {
-                                        item.SelLociName.Add(lineArrs[i].ToString().Trim());
+                                        item.SelLociName.Add(lineArrs[i].Trim());
                                     }
                                 }
                                 m_SelectedLociIndexList.Add(item);
@@ -732,7 +732,7 @@ namespace VDP
                     // N in the formula. If every sample is missing, N is 0 and the result is not a
                     // number instead of an exception.
                     NonMissingCount = iSampleCount - MissingCount;
-                    lsi.MissingRate = Convert.ToDouble(MissingCount) / iSampleCount;
+                    lsi.MissingRate = MissingCount / iSampleCount;
 
                     for (int i = 0, l = gi.GNameList.Count; i < l; i++)
                     {
@@ -840,10 +840,7 @@ namespace VDP
             {
                 multiMulti = multiMulti * (1 - m_LociSummary[mElementIndexs[i]].DP);
             }
-            double dblVDP = 0;
-            dblVDP = 1 - multiMulti;
-
-            return dblVDP;
+            return 1 - multiMulti;
         }
 
         /// <summary>
@@ -1572,7 +1569,6 @@ namespace VDP
 
             this.Cursor = Cursors.WaitCursor;
             TimeSpan ts;//give time stamp
-            ts = new TimeSpan();
             DateTime dt1 = System.DateTime.Now;//time1
             // set loci
             SetLociName();
