@@ -1443,17 +1443,17 @@ namespace VDP
                 int iselLociLength = clx.SelLociName.Count;
                 for (int i2 = 0; i2 < iselLociLength; i2++)
                 {
-                    bool nExit = false;
+                    bool blnExist = false;
                     for (int j2 = 0, k2 = m_LociName.Length; j2 < k2; j2++)
                     {
                         if (clx.SelLociName[i2] == m_LociName[j2])
                         {
                             clx.SelLociNo.Add(j2);
-                            nExit = true;
+                            blnExist = true;
                             break;
                         }
                     }
-                    if (!nExit)
+                    if (!blnExist)
                     {
                         // -1 marks an unknown name. The check below then turns the whole
                         // combination into VDP -2 and skips scoring.
