@@ -555,6 +555,7 @@ namespace VDP
 
             string mstrMessage = "";
 
+            System.IO.StreamReader file = null;
             try
             {
                 // Rebuilt on each open, so an earlier list is dropped even if this read fails.
@@ -562,7 +563,7 @@ namespace VDP
 
                 if (System.IO.File.Exists(m_LociPath))
                 {
-                    System.IO.StreamReader file = new System.IO.StreamReader(m_LociPath);
+                    file = new System.IO.StreamReader(m_LociPath);
                     string strLine;
                     string[] lineArrs = new string[1];
                     string strLCName;
@@ -638,6 +639,10 @@ namespace VDP
             }
             catch
             {
+                if (file != null)
+                {
+                    file.Close();
+                }
                 this.Cursor = Cursors.Default;
                 string strMessage = string.Format("Reading file error, please contract designer！{0}", mstrMessage);
                 MessageBox.Show(strMessage, "Information", MessageBoxButtons.OK, MessageBoxIcon.Information);
